@@ -303,7 +303,7 @@ namespace Athena_Desktop_Cralwer
                         pictureIndex.Tag = pageItem;
                     }
 
-                    if (pageItem.GatherStatus == AthenaPageData.AthenaPageDataStatus.Error)
+                    if (pageItem.GatherStatus == AthenaPageData.AthenaPageDataStatus.Failed)
                     {
                         pageIndex.ImageIndex = 9;
                         pageIndex.SelectedImageIndex = 9;
@@ -323,7 +323,7 @@ namespace Athena_Desktop_Cralwer
 
                     // Error pages are kept out of the folder tree, so they are never published.
                     // The icon already chosen above is passed on so that the file node matches it.
-                    if (pageItem.GatherStatus != AthenaPageData.AthenaPageDataStatus.Error)
+                    if (pageItem.GatherStatus != AthenaPageData.AthenaPageDataStatus.Failed)
                     {
                         EnsureFolder(pageItem, nodeFolders, pageIndex.ImageIndex);
                     }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using Zenvavo.Applications.Athena.Components.Html;
+using HtmlAgilityPack;
 
 namespace Zenvavo.Applications.Athena.Components.DataGathering
 {
