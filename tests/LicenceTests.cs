@@ -22,7 +22,7 @@ namespace Athena.Tests
             Ui.ClearStoredLicense();
             var messages = new List<string>();
             bool bStillOpen = false;
-            var dialog = new formEnterLicense();
+            using (var dialog = new formEnterLicense())
             using (Ui.Answer(
                 f => f == dialog && Ui.Type(f, "_textKey", "ABCD-1234 EFGH") && Ui.Click(f, "_buttonOK"),
                 Ui.MessageBox(messages.Add),
@@ -44,7 +44,7 @@ namespace Athena.Tests
         {
             string sMessage = null;
             bool bStillOpen = false;
-            var dialog = new formEnterLicense();
+            using (var dialog = new formEnterLicense())
             using (Ui.Answer(
                 f => f == dialog && Ui.Click(f, "_buttonTrial"),
                 f => f is formRequestTrial && Ui.Type(f, "_textName", "Ann Example") && Ui.Type(f, "_textEmail", "ann@example.com") && Ui.Click(f, "_buttonOK"),
@@ -66,9 +66,10 @@ namespace Athena.Tests
             string sVersion = typeof(formMain).Assembly.GetName().Version.ToString();
             File.WriteAllText(Path.Combine(sReleases, "Zenvavo.Applications.Athena-" + sVersion + ".msi"), "installer");
 
+            using (var dialog = new formUpdate())
             using (Ui.Answer())
             {
-                Assert.Equal(DialogResult.Cancel, new formUpdate().ShowDialog());
+                Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
             }
         }
 

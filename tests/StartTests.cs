@@ -12,11 +12,17 @@ namespace Athena.Tests
             Ui.ClearStoredLicense();
             bool bLicenceDialog = false;
             formMain form = null;
-            // Quit calls Application.Exit, so this runs on a thread of its own.
+            // Quit calls Application.Exit, whose quit message goes to the main form of the thread's
+            // loop: this runs in a loop of its own on a thread of its own.
             Ui.OnNewThread(() =>
             {
-                Ui.Answer(f => f is formEnterLicense && (bLicenceDialog = true) && Ui.Click(f, "_buttonQuit"));
-                form = new formMain();
+                var host = new Form();
+                host.Load += (s, e) =>
+                {
+                    Ui.Answer(f => f is formEnterLicense && (bLicenceDialog = true) && Ui.Click(f, "_buttonQuit"));
+                    form = new formMain();
+                };
+                Application.Run(host);
             });
 
             Assert.True(bLicenceDialog);

@@ -2,7 +2,9 @@ using System;
 using System.Configuration;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
+using Athena_Desktop_Cralwer;
 using Microsoft.Win32;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -61,11 +63,31 @@ namespace Athena.Tests
             return target.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
-        // Posted, so a dialog that the click opens runs its own loop while the timer goes on.
-        public static bool Click(Form form, string sButton)
+        // The main window behind the licence check: what its constructor does once the check has
+        // passed (../shared/NOTES.md), done in test code only.
+        public static formMain MainWindow()
         {
-            var button = Field<IButtonControl>(form, sButton);
-            form.BeginInvoke((Action)button.PerformClick);
+            var form = (formMain)FormatterServices.GetUninitializedObject(typeof(formMain));
+            typeof(Form).GetConstructor(System.Type.EmptyTypes).Invoke(form, null);
+            Call(form, "InitializeComponent");
+            Call(form, "NewProject");
+            form.Show();
+            return form;
+        }
+
+        // A button, toolbar button or menu item of the form, clicked at once.
+        public static bool Press(Form form, string sName)
+        {
+            object control = Field<object>(form, sName);
+            if (control is ToolStripItem item) item.PerformClick();
+            else ((IButtonControl)control).PerformClick();
+            return true;
+        }
+
+        // Posted, so a dialog that the click opens runs its own loop while the timer goes on.
+        public static bool Click(Form form, string sName)
+        {
+            form.BeginInvoke((Action)(() => Press(form, sName)));
             return true;
         }
 

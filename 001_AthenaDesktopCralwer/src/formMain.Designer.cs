@@ -523,6 +523,7 @@ namespace Athena_Desktop_Cralwer
             this._buttonDeleteRule.Text = "Delete Rule";
             this._buttonDeleteRule.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this._buttonDeleteRule.UseVisualStyleBackColor = true;
+            this._buttonDeleteRule.Click += new System.EventHandler(this._buttonDeleteRule_Click);
             // 
             // _buttonAddRule
             // 

@@ -1068,6 +1068,17 @@ namespace Athena_Desktop_Cralwer
             }
         }
 
+        private void _buttonDeleteRule_Click(object sender, EventArgs e)
+        {
+            // The list holds the rules in the extract's order, so one index serves both.
+            var index = this._listRules.SelectedIndex;
+            if (index < 0)
+                return;
+
+            this._extractionSelected.Rules.RemoveAt(index);
+            this._listRules.Items.RemoveAt(index);
+        }
+
         #region project settings
 
         private void _textAgent_TextChanged(object sender, EventArgs e)
