@@ -8,47 +8,69 @@ using Zenvavo.Applications.Athena.Components.DataGathering;
 
 namespace Athena.Tests
 {
-    public class MainWindowTests : IDisposable
+    // The main window behind the licence check, with helpers that drive it through its own
+    // buttons, tree and dialogs.
+    public abstract class MainWindow : IDisposable
     {
-        readonly formMain _form = Ui.MainWindow();
+        protected readonly formMain _form = Ui.MainWindow();
 
         public void Dispose()
         {
             _form.Dispose();
         }
 
-        AthenaCrawlProject Project { get { return Ui.Field<AthenaCrawlProject>(_form, "_projectCurrent"); } }
-        TreeView Tree { get { return Ui.Field<TreeView>(_form, "_treeSitesView"); } }
-        TreeNode Extracts { get { return Tree.Nodes[0].Nodes[0]; } }
-        TreeNode Sites { get { return Tree.Nodes[0].Nodes[1]; } }
-        T Control<T>(string sName) { return Ui.Field<T>(_form, sName); }
+        protected AthenaCrawlProject Project { get { return Ui.Field<AthenaCrawlProject>(_form, "_projectCurrent"); } }
+        protected TreeView Tree { get { return Ui.Field<TreeView>(_form, "_treeSitesView"); } }
+        protected TreeNode Extracts { get { return Tree.Nodes[0].Nodes[0]; } }
+        protected TreeNode Sites { get { return Tree.Nodes[0].Nodes[1]; } }
+        protected T Control<T>(string sName) { return Ui.Field<T>(_form, sName); }
 
-        void AddSite(string sButton, string sDomain)
+        protected void AddSite(string sButton, string sDomain)
         {
             using (Ui.Answer(f => f is formAddTargetSite && Ui.Type(f, "_textDomain", sDomain) && Ui.Click(f, "_buttonOK")))
                 Ui.Press(_form, sButton);
         }
 
-        void AddExtract(string sButton, string sName)
+        protected void AddExtract(string sButton, string sName)
         {
             using (Ui.Answer(f => f is formAddDataExtract && Ui.Type(f, "_textDomain", sName) && Ui.Click(f, "_buttonOK")))
                 Ui.Press(_form, sButton);
         }
 
-        void AddRule(string sName, string sResult, string sButton)
+        // An extract added and filled in through its panel.
+        protected void AddExtract(string sName, string sExpression, string sTable, string sColumn, int iDataType)
         {
-            using (Ui.Answer(f => f is formAddCrawlRule && Ui.Type(f, "_textDomain", sName) && Ui.Type(f, "_textExpression", "/private")
+            AddExtract("_buttonAddExtract", sName);
+            Control<TextBox>("_textExpression").Text = sExpression;
+            Control<TextBox>("_textTableName").Text = sTable;
+            Control<TextBox>("_textColumnName").Text = sColumn;
+            Control<ComboBox>("_comboDataType").SelectedIndex = iDataType;
+        }
+
+        // A rule of the selected extract: BeforeDownload, Url, Does, Match unless changed.
+        protected void AddRule(string sName, string sExpression, string sResult, string sButton)
+        {
+            using (Ui.Answer(f => f is formAddCrawlRule && Ui.Type(f, "_textDomain", sName) && Ui.Type(f, "_textExpression", sExpression)
                 && (Ui.Field<ComboBox>(f, "_comboRuleAction").SelectedItem = sResult) != null && Ui.Click(f, sButton)))
                 Ui.Press(_form, "_buttonAddRule");
         }
 
+        protected void SaveAs(string sButton, string sFile)
+        {
+            using (Ui.Answer(Ui.ChooseFile(Control<SaveFileDialog>("_dialogSave"), sFile)))
+                Ui.Press(_form, sButton);
+        }
+    }
+
+    public class MainWindowTests : MainWindow
+    {
         [Fact]
         public void TheSplashScreenClosesItselfOnItsTimer()
         {
             var splash = new formSplash();
             splash.Show();
             var started = DateTime.Now;
-            while (splash.Visible && DateTime.Now - started < TimeSpan.FromSeconds(20)) Application.DoEvents();
+            Ui.PumpUntil(() => !splash.Visible);
 
             Assert.False(splash.Visible);
             Assert.True(DateTime.Now - started >= TimeSpan.FromSeconds(4.5));
@@ -112,9 +134,9 @@ namespace Athena.Tests
             var rules = Project.DataExtracts[0].Rules;
             var list = Control<ListBox>("_listRules");
 
-            AddRule("Skip private", "SkipPage", "_buttonOK");
-            AddRule("Not wanted", "StopCrawl", "_buttonCancel");
-            AddRule("Stop at end", "StopCrawl", "_buttonOK");
+            AddRule("Skip private", "/private", "SkipPage", "_buttonOK");
+            AddRule("Not wanted", "/private", "StopCrawl", "_buttonCancel");
+            AddRule("Stop at end", "/private", "StopCrawl", "_buttonOK");
 
             Assert.Equal(new[] { "Skip private", "Stop at end" }, rules.Select(r => r.Name));
             Assert.Equal(new[] { "Skip private", "Stop at end" }, list.Items.Cast<string>());
@@ -197,8 +219,7 @@ namespace Athena.Tests
             Project.MaximumFileSize = 512000;
             Project.DataChunkSize = 4096;
 
-            using (Ui.Answer(Ui.ChooseFile(Control<SaveFileDialog>("_dialogSave"), sFile)))
-                Ui.Press(_form, "_buttonSave");
+            SaveAs("_buttonSave", sFile);
             Ui.Press(_form, "_buttonNew");
             using (Ui.Answer(Ui.ChooseFile(Control<OpenFileDialog>("_dialogOpen"), sFile)))
                 Ui.Press(_form, "_menuOpen");

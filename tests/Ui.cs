@@ -91,6 +91,18 @@ namespace Athena.Tests
             return true;
         }
 
+        public static void PumpUntil(Func<bool> done)
+        {
+            var started = DateTime.Now;
+            while (!done() && DateTime.Now - started < TimeSpan.FromSeconds(60)) Application.DoEvents();
+        }
+
+        public static void Pump(double dSeconds)
+        {
+            var started = DateTime.Now;
+            PumpUntil(() => DateTime.Now - started > TimeSpan.FromSeconds(dSeconds));
+        }
+
         public static bool Type(Form form, string sControl, string sText)
         {
             Field<Control>(form, sControl).Text = sText;

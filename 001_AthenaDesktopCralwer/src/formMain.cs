@@ -1111,13 +1111,23 @@ namespace Athena_Desktop_Cralwer
             if (_treeSitesView.SelectedNode == null)
                 return;
 
+            string sExtract;
             if (_treeSitesView.SelectedNode.Text == "XML Data Extract")
             {
                 _dialogSave.Filter = "Xml Data Files (*.xml)|*.xml";
+                sExtract = _projectCurrent.DataExtractXml;
             }
             else if (_treeSitesView.SelectedNode.Text == "SQL Data Extract")
             {
-                _dialogSave.Filter = "SQL Data Files (*.xml)|*.xml";
+                _dialogSave.Filter = "SQL Data Files (*.sql)|*.sql";
+                sExtract = _projectCurrent.DataExtractSql;
+            }
+            else
+                return;
+
+            if (_dialogSave.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                System.IO.File.WriteAllText(_dialogSave.FileName, sExtract);
             }
         }
     }

@@ -250,8 +250,8 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering {
 
             // go through all site
             foreach(AthenaSiteProcessor siteOn in Sites ) {
-                // Each page contributes its own table set keyed by Path; two pages with the same
-                // Path across sites make Add throw.
+                // Each page contributes its own table set keyed by its url, so pages with the same
+                // Path on different sites stay apart.
                 foreach( AthenaPageData pageOn in siteOn.Pages.Values ) {
                     // set to hold values for the tables
                     Dictionary<string, Dictionary<string, string>> dictTables = new Dictionary<string, Dictionary<string,string>>();
@@ -310,7 +310,7 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering {
                         dictTable.Add( extractOn.ColumnName, sValueToInsert);
                     }
                     // add the tables for this page
-                    dictValues.Add(pageOn.Path, dictTables);
+                    dictValues.Add("http://" + siteOn.Domain + pageOn.Path, dictTables);
                 }
             }
 
