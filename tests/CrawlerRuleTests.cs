@@ -1,0 +1,149 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+using Zenvavo.Applications.Athena.Components.DataGathering;
+using Occurs = Zenvavo.Applications.Athena.Components.DataGathering.AthenaCrawlRule.AthenaCrawlRuleOccurance;
+using Result = Zenvavo.Applications.Athena.Components.DataGathering.AthenaCrawlRule.AthenaCrawlRuleResult;
+using Status = Zenvavo.Applications.Athena.Components.DataGathering.AthenaPageData.AthenaPageDataStatus;
+
+namespace Athena.Tests
+{
+    // What ProcessPage does with each rule result, before and after the download.
+    public class CrawlerRuleTests
+    {
+        static readonly Occurs[] Both = { Occurs.BeforeDownload, Occurs.AfterDownload };
+
+        // Crawls the test site with the extracts Heading (ruled) and Caption; returns the pages by path.
+        static Dictionary<string, AthenaPageData> Crawl(TestSite site, Occurs occurs, string sPath, Result result)
+        {
+            var heading = new AthenaDataExtraction { Name = "Heading", Expression = "xpath://h1" };
+            heading.Rules.Add(new AthenaCrawlRule { Occurs = occurs, Expression = sPath, Result = result });
+            var project = new AthenaCrawlProject { RequestIntervalDelay = 0 };
+            project.DataExtracts.Add(heading);
+            project.DataExtracts.Add(new AthenaDataExtraction { Name = "Caption", Expression = "regex:<title>[a-z]+" });
+            var processor = new AthenaSiteProcessor { Domain = site.Domain, Project = project };
+            project.Sites.Add(processor);
+            processor.ProcessAllPages();
+            return processor.Pages.Values.ToDictionary(p => p.Path == "" ? "/" : p.Path);
+        }
+
+        [Fact]
+        public void SkipPageSkipsThePageBeforeItsDownloadOrAfterIt()
+        {
+            foreach (Occurs occurs in Both)
+            {
+                using (var site = new TestSite())
+                {
+                    var pages = Crawl(site, occurs, "/about.htm", Result.SkipPage);
+
+                    Assert.Equal(Status.Skipped, pages["/about.htm"].GatherStatus);
+                    Assert.Empty(pages["/about.htm"].GatheringResults.Keys.Intersect(new[] { "Heading", "Caption" }));
+                    Assert.Equal(occurs == Occurs.AfterDownload, site.Requested.Contains("/about.htm"));
+                    Assert.Equal(Status.Complete, pages["/docs/guide.htm"].GatherStatus);
+                }
+            }
+        }
+
+        [Fact]
+        public void SkipThisExtractLeavesOnlyThatExtractOutOfThePage()
+        {
+            foreach (Occurs occurs in Both)
+            {
+                using (var site = new TestSite())
+                {
+                    var pages = Crawl(site, occurs, "/about.htm", Result.SkipThisExtract);
+
+                    Assert.False(pages["/about.htm"].GatheringResults.ContainsKey("Heading"));
+                    Assert.Equal(new[] { "<title>About" }, pages["/about.htm"].GatheringResults["Caption"]);
+                    Assert.Equal(new[] { "guide" }, pages["/docs/guide.htm"].GatheringResults["Heading"]);
+                }
+            }
+        }
+
+        [Fact]
+        public void SkipThisExtractAndPageLinksFollowsNoLinkOfThePage()
+        {
+            foreach (Occurs occurs in Both)
+            {
+                using (var site = new TestSite())
+                {
+                    var pages = Crawl(site, occurs, "", Result.SkipThisExtractAndPageLinks);
+
+                    Assert.Equal(new[] { "/" }, pages.Keys);
+                    Assert.False(pages["/"].GatheringResults.ContainsKey("Heading"));
+                    Assert.True(pages["/"].GatheringResults.ContainsKey("Caption"));
+                }
+            }
+        }
+
+        [Fact]
+        public void SkipAllExtractsRunsNoExtractOnThePageButFollowsItsLinks()
+        {
+            foreach (Occurs occurs in Both)
+            {
+                using (var site = new TestSite())
+                {
+                    var pages = Crawl(site, occurs, "", Result.SkipAllExtracts);
+
+                    Assert.Empty(pages["/"].GatheringResults.Keys.Intersect(new[] { "Heading", "Caption" }));
+                    Assert.Equal(Status.Complete, pages["/about.htm"].GatherStatus);
+                    Assert.Equal(new[] { "about us" }, pages["/about.htm"].GatheringResults["Heading"]);
+                }
+            }
+        }
+
+        [Fact]
+        public void StopCrawlEndsTheCrawlAtThePage()
+        {
+            foreach (Occurs occurs in Both)
+            {
+                using (var site = new TestSite())
+                {
+                    var pages = Crawl(site, occurs, "/about.htm", Result.StopCrawl);
+
+                    Assert.Equal(Status.Skipped, pages["/about.htm"].GatherStatus);
+                    Assert.Contains(pages.Values, p => p.GatherStatus == Status.Pending);
+                }
+            }
+        }
+
+        [Fact]
+        public void ExpressionsGatherXpathTextAndAttributesAndRegexMatchesAndMarkOneThatCannotRun()
+        {
+            string sBody = "<html><body><H1>Welcome</H1><a href=\"a.htm\">A</a><a href=\"B.htm\">B</a> Price 12.50</body></html>";
+
+            Assert.Equal(new[] { "welcome" }, AthenaUtilities.RunAthenaExpression("xpath://h1", sBody));
+            Assert.Equal(new[] { "a.htm", "b.htm" }, AthenaUtilities.RunAthenaExpression("XPATH://A/@HREF", sBody));
+            Assert.Equal(new[] { "12.50" }, AthenaUtilities.RunAthenaExpression("regex:[0-9]+\\.[0-9]+", sBody));
+            Assert.Empty(AthenaUtilities.RunAthenaExpression("xpath://table", sBody));
+            Assert.Equal(new[] { "athena:Unable to execute the expression!" }, AthenaUtilities.RunAthenaExpression("regex:[", sBody));
+        }
+
+        [Fact]
+        public void SqlInsertsQuoteByDataTypeAndKeepPagesOfTheSamePathOnTwoSitesApart()
+        {
+            var project = new AthenaCrawlProject();
+            project.DataExtracts.Add(new AthenaDataExtraction { Name = "Heading", TableName = "Pages", ColumnName = "Heading" });
+            project.DataExtracts.Add(new AthenaDataExtraction { Name = "Price", TableName = "Pages", ColumnName = "Price", DataType = "System.Int32" });
+            project.DataExtracts.Add(new AthenaDataExtraction { Name = "Stock", TableName = "Pages", ColumnName = "Stock", DataType = "System.Int32" });
+            project.DataExtracts.Add(new AthenaDataExtraction { Name = "Note" });
+            foreach (string sDomain in new[] { "www.example.com", "www.example.org" })
+            {
+                var page = new AthenaPageData("/");
+                page.GatheringResults["Heading"] = new List<string> { "O'Brien", "second" };
+                page.GatheringResults["Price"] = new List<string> { "12.50" };
+                page.GatheringResults["Stock"] = new List<string> { "many" };
+                page.GatheringResults["Note"] = new List<string> { "unused" };
+                var site = new AthenaSiteProcessor { Domain = sDomain };
+                site.Pages.Add("/", page);
+                project.Sites.Add(site);
+            }
+
+            project.GenerateSqlDataDocument();
+
+            Assert.Equal("// Athena Data Exract\r\n" +
+                "INSERT INTO Pages (Heading, Price, Stock) VALUES ('O''Brien', 12.50, 'many');\r\n" +
+                "INSERT INTO Pages (Heading, Price, Stock) VALUES ('O''Brien', 12.50, 'many');\r\n", project.DataExtractSql);
+        }
+    }
+}
