@@ -26,15 +26,7 @@ namespace Athena.Tests
             _site.Dispose();
         }
 
-        ToolStripButton Button(string sName) { return Control<ToolStripButton>(sName); }
         TreeNode SiteNode { get { return Sites.Nodes[0]; } }
-
-        void Crawl()
-        {
-            Ui.Press(_form, "_buttonCrawl");
-            Assert.False(Button("_buttonCrawl").Enabled);
-            Ui.PumpUntil(() => Button("_buttonCrawl").Enabled);
-        }
 
         static string[] Texts(TreeNode node)
         {

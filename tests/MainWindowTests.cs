@@ -55,6 +55,15 @@ namespace Athena.Tests
                 Ui.Press(_form, "_buttonAddRule");
         }
 
+        protected ToolStripButton Button(string sName) { return Control<ToolStripButton>(sName); }
+
+        protected void Crawl()
+        {
+            Ui.Press(_form, "_buttonCrawl");
+            Assert.False(Button("_buttonCrawl").Enabled);
+            Ui.PumpUntil(() => Button("_buttonCrawl").Enabled);
+        }
+
         protected void SaveAs(string sButton, string sFile)
         {
             using (Ui.Answer(Ui.ChooseFile(Control<SaveFileDialog>("_dialogSave"), sFile)))

@@ -776,13 +776,13 @@ namespace Athena_Desktop_Cralwer
         }
 
         /// <summary>
-        /// Both paths are made absolute and the folder gets a trailing backslash before comparing.
+        /// Both paths are made absolute and the folder gets a trailing separator before comparing.
         /// This stops "C:\out" from matching "C:\outside". The comparison ignores case, as Windows
         /// paths do.
         /// </summary>
         private static bool IsWithinFolder(String sFolder, String sPath)
         {
-            var sFolderFull = Path.GetFullPath(sFolder).TrimEnd('\\') + "\\";
+            var sFolderFull = Path.GetFullPath(sFolder).TrimEnd('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             return Path.GetFullPath(sPath).StartsWith(sFolderFull, StringComparison.OrdinalIgnoreCase);
         }
 

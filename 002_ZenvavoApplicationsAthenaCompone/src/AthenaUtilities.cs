@@ -234,7 +234,8 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
             {
                 foreach (string sLink in page.Links)
                 {
-                    sSafeFrom = AthenaUtilities.GetRelativePath(pageTarget.SafePath, page.SafePath);
+                    // SafePath has no leading '/', which GetRelativePath needs to make the path relative.
+                    sSafeFrom = AthenaUtilities.GetRelativePath(pageTarget.SafePath, "/" + page.SafePath);
                     // A link that is already the correct relative path is left alone.
                     if (sLink.ToUpper() == sSafeFrom.ToUpper()) continue;
                     sReturn = AthenaUtilities.CaseInsensativeReplace(sReturn, "src=\"" + sLink + "\"", "src=\"" + sSafeFrom + "\"");
