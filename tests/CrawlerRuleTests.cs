@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
@@ -11,9 +12,18 @@ namespace Athena.Tests
     // What ProcessPage does with each rule result, before and after the download.
     public class CrawlerRuleTests
     {
-        static readonly Occurs[] Both = { Occurs.BeforeDownload, Occurs.AfterDownload };
+        // Crawls a test site of its own with the rule before the download, then another after it,
+        // and checks each crawl's pages by path.
+        static void CrawlBoth(string sPath, Result result, Action<Dictionary<string, AthenaPageData>, Occurs, TestSite> check)
+        {
+            foreach (Occurs occurs in new[] { Occurs.BeforeDownload, Occurs.AfterDownload })
+            {
+                using (var site = new TestSite())
+                    check(Crawl(site, occurs, sPath, result), occurs, site);
+            }
+        }
 
-        // Crawls the test site with the extracts Heading (ruled) and Caption; returns the pages by path.
+        // Crawls the test site with the extracts Heading (ruled) and Caption.
         static Dictionary<string, AthenaPageData> Crawl(TestSite site, Occurs occurs, string sPath, Result result)
         {
             var heading = new AthenaDataExtraction { Name = "Heading", Expression = "xpath://h1" };
@@ -30,81 +40,56 @@ namespace Athena.Tests
         [Fact]
         public void SkipPageSkipsThePageBeforeItsDownloadOrAfterIt()
         {
-            foreach (Occurs occurs in Both)
+            CrawlBoth("/about.htm", Result.SkipPage, (pages, occurs, site) =>
             {
-                using (var site = new TestSite())
-                {
-                    var pages = Crawl(site, occurs, "/about.htm", Result.SkipPage);
-
-                    Assert.Equal(Status.Skipped, pages["/about.htm"].GatherStatus);
-                    Assert.Empty(pages["/about.htm"].GatheringResults.Keys.Intersect(new[] { "Heading", "Caption" }));
-                    Assert.Equal(occurs == Occurs.AfterDownload, site.Requested.Contains("/about.htm"));
-                    Assert.Equal(Status.Complete, pages["/docs/guide.htm"].GatherStatus);
-                }
-            }
+                Assert.Equal(Status.Skipped, pages["/about.htm"].GatherStatus);
+                Assert.Empty(pages["/about.htm"].GatheringResults.Keys.Intersect(new[] { "Heading", "Caption" }));
+                Assert.Equal(occurs == Occurs.AfterDownload, site.Requested.Contains("/about.htm"));
+                Assert.Equal(Status.Complete, pages["/docs/guide.htm"].GatherStatus);
+            });
         }
 
         [Fact]
         public void SkipThisExtractLeavesOnlyThatExtractOutOfThePage()
         {
-            foreach (Occurs occurs in Both)
+            CrawlBoth("/about.htm", Result.SkipThisExtract, (pages, occurs, site) =>
             {
-                using (var site = new TestSite())
-                {
-                    var pages = Crawl(site, occurs, "/about.htm", Result.SkipThisExtract);
-
-                    Assert.False(pages["/about.htm"].GatheringResults.ContainsKey("Heading"));
-                    Assert.Equal(new[] { "<title>About" }, pages["/about.htm"].GatheringResults["Caption"]);
-                    Assert.Equal(new[] { "guide" }, pages["/docs/guide.htm"].GatheringResults["Heading"]);
-                }
-            }
+                Assert.False(pages["/about.htm"].GatheringResults.ContainsKey("Heading"));
+                Assert.Equal(new[] { "<title>About" }, pages["/about.htm"].GatheringResults["Caption"]);
+                Assert.Equal(new[] { "guide" }, pages["/docs/guide.htm"].GatheringResults["Heading"]);
+            });
         }
 
         [Fact]
         public void SkipThisExtractAndPageLinksFollowsNoLinkOfThePage()
         {
-            foreach (Occurs occurs in Both)
+            CrawlBoth("", Result.SkipThisExtractAndPageLinks, (pages, occurs, site) =>
             {
-                using (var site = new TestSite())
-                {
-                    var pages = Crawl(site, occurs, "", Result.SkipThisExtractAndPageLinks);
-
-                    Assert.Equal(new[] { "/" }, pages.Keys);
-                    Assert.False(pages["/"].GatheringResults.ContainsKey("Heading"));
-                    Assert.True(pages["/"].GatheringResults.ContainsKey("Caption"));
-                }
-            }
+                Assert.Equal(new[] { "/" }, pages.Keys);
+                Assert.False(pages["/"].GatheringResults.ContainsKey("Heading"));
+                Assert.True(pages["/"].GatheringResults.ContainsKey("Caption"));
+            });
         }
 
         [Fact]
         public void SkipAllExtractsRunsNoExtractOnThePageButFollowsItsLinks()
         {
-            foreach (Occurs occurs in Both)
+            CrawlBoth("", Result.SkipAllExtracts, (pages, occurs, site) =>
             {
-                using (var site = new TestSite())
-                {
-                    var pages = Crawl(site, occurs, "", Result.SkipAllExtracts);
-
-                    Assert.Empty(pages["/"].GatheringResults.Keys.Intersect(new[] { "Heading", "Caption" }));
-                    Assert.Equal(Status.Complete, pages["/about.htm"].GatherStatus);
-                    Assert.Equal(new[] { "about us" }, pages["/about.htm"].GatheringResults["Heading"]);
-                }
-            }
+                Assert.Empty(pages["/"].GatheringResults.Keys.Intersect(new[] { "Heading", "Caption" }));
+                Assert.Equal(Status.Complete, pages["/about.htm"].GatherStatus);
+                Assert.Equal(new[] { "about us" }, pages["/about.htm"].GatheringResults["Heading"]);
+            });
         }
 
         [Fact]
         public void StopCrawlEndsTheCrawlAtThePage()
         {
-            foreach (Occurs occurs in Both)
+            CrawlBoth("/about.htm", Result.StopCrawl, (pages, occurs, site) =>
             {
-                using (var site = new TestSite())
-                {
-                    var pages = Crawl(site, occurs, "/about.htm", Result.StopCrawl);
-
-                    Assert.Equal(Status.Skipped, pages["/about.htm"].GatherStatus);
-                    Assert.Contains(pages.Values, p => p.GatherStatus == Status.Pending);
-                }
-            }
+                Assert.Equal(Status.Skipped, pages["/about.htm"].GatherStatus);
+                Assert.Contains(pages.Values, p => p.GatherStatus == Status.Pending);
+            });
         }
 
         [Fact]
