@@ -55,6 +55,17 @@ namespace Athena.Tests
         }
 
         [Fact]
+        public void LinksThatClimbWithDotDotEndTheCrawlWithEachPageFetchedOnce()
+        {
+            _site.Html("/docs/guide.htm", "<a href=\"../about.htm\">About</a> <a href=\"./../docs/../\">Home</a> <a href=\"../../about.htm\">About</a>");
+
+            Crawl();
+
+            Assert.Equal(_site.Requested.Distinct().OrderBy(p => p), _site.Requested.OrderBy(p => p));
+            Assert.Equal(new[] { "", "/about.htm", "/bg.gif", "/docs/guide.htm", "/logo.gif", "/missing.htm", "/style.css" }, Texts(SiteNode.Nodes[0]).OrderBy(p => p));
+        }
+
+        [Fact]
         public void StopEndsARunningCrawlAndRestoresTheButtons()
         {
             _site.Html("/", "<a href=\"n1.htm\">1</a>");

@@ -83,6 +83,16 @@ namespace Athena.Tests
         }
 
         [Fact]
+        public void SkipAllExtractsAndPageLinksRunsNoExtractAndFollowsNoLinkOfThePage()
+        {
+            CrawlBoth("", Result.SkipAllExtractsAndPageLinks, (pages, occurs, site) =>
+            {
+                Assert.Equal(new[] { "/" }, pages.Keys);
+                Assert.Empty(pages["/"].GatheringResults.Keys.Intersect(new[] { "Heading", "Caption" }));
+            });
+        }
+
+        [Fact]
         public void StopCrawlEndsTheCrawlAtThePage()
         {
             CrawlBoth("/about.htm", Result.StopCrawl, (pages, occurs, site) =>

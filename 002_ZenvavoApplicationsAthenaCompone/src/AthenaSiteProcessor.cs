@@ -232,9 +232,10 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                     return;
                 }
 
-                // A relative link is joined to the folder of the page that holds it. Example:
-                // "c.htm" found on "/a/b.htm" becomes "/a/c.htm". On a page directly under the
-                // root it becomes "/c.htm".
+                // A relative link is joined to the folder of the page that holds it, and its "."
+                // and ".." segments are resolved. Example: "c.htm" found on "/a/b.htm" becomes
+                // "/a/c.htm", and "../c.htm" becomes "/c.htm". On a page directly under the root
+                // both become "/c.htm".
                 if (!sPath.StartsWith("/"))
                 {
                     //Relative Path
@@ -251,6 +252,7 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                         //Deep Level Page
                         sPath = pageCurrent.Path.Substring(0, iLastSlashIndex + 1) + sPath;
                     }
+                    sPath = ResolveDotSegments(sPath);
                 }
 
                 //Add and link the page
@@ -279,6 +281,32 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                 // finish processing.
                 WriteLine("Unexcpected Exception processing link \"" + sLink + "\":\r\n" + ex.ToString());
             }
+        }
+
+        /// <summary>
+        /// This function resolves the "." and ".." segments of a joined path; a ".." at the root stays at the root
+        /// </summary>
+        /// <param name="sPath">The path from the root, with any query string</param>
+        /// <returns>The path without "." and ".." segments</returns>
+        private static string ResolveDotSegments(string sPath)
+        {
+            // The query string and anchor are kept as they are.
+            int iQuery = sPath.IndexOfAny(new char[] { '?', '#' });
+            string sQuery = iQuery < 0 ? "" : sPath.Substring(iQuery);
+            string[] arrSegments = (iQuery < 0 ? sPath : sPath.Substring(0, iQuery)).Split('/');
+            List<string> listSegments = new List<string>();
+            for (int i = 1; i < arrSegments.Length; i++)
+            {
+                if (arrSegments[i] == "..")
+                {
+                    if (listSegments.Count > 0) listSegments.RemoveAt(listSegments.Count - 1);
+                }
+                else if (arrSegments[i] != ".") listSegments.Add(arrSegments[i]);
+            }
+            // A path ending in "." or ".." names a folder, so it keeps its trailing slash.
+            string sLast = arrSegments[arrSegments.Length - 1];
+            if (sLast == "." || sLast == "..") listSegments.Add("");
+            return "/" + string.Join("/", listSegments.ToArray()) + sQuery;
         }
 
         /// <summary>
@@ -345,6 +373,7 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                         //Deep Level Path
                         sPath = pageCurrent.Path.Substring(0, iLastSlashIndex + 1) + sPath;
                     }
+                    sPath = ResolveDotSegments(sPath);
                 }
 
                 //Add and link the page
@@ -422,6 +451,7 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                         //Deep Level Path
                         sPath = pageCurrent.Path.Substring(0, iLastSlashIndex + 1) + sPath;
                     }
+                    sPath = ResolveDotSegments(sPath);
                 }
 
                 //Add and link the page
@@ -492,6 +522,11 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                             else if (result == AthenaCrawlRule.AthenaCrawlRuleResult.SkipThisExtract)
                             {
                                 bExecuteExtraction = false;
+                            }
+                            else if (result == AthenaCrawlRule.AthenaCrawlRuleResult.SkipAllExtractsAndPageLinks)
+                            {
+                                bExpressions = false;
+                                bExecuteExtractionForPage = false;
                             }
                             else if(result== AthenaCrawlRule.AthenaCrawlRuleResult.SkipThisExtractAndPageLinks)
                             {
@@ -607,6 +642,11 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                             else if (result == AthenaCrawlRule.AthenaCrawlRuleResult.SkipThisExtract)
                             {
                                 bExecuteExtraction = false;
+                            }
+                            else if (result == AthenaCrawlRule.AthenaCrawlRuleResult.SkipAllExtractsAndPageLinks)
+                            {
+                                bExpressions = false;
+                                bExecuteExtractionForPage = false;
                             }
                             else if (result == AthenaCrawlRule.AthenaCrawlRuleResult.SkipThisExtractAndPageLinks)
                             {
