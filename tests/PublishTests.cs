@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Athena_Desktop_Cralwer;
 using Xunit;
 using Zenvavo.Applications.Athena.Components.DataGathering;
@@ -9,24 +10,38 @@ namespace Athena.Tests
 {
     public class PublishTests : MainWindow
     {
-        [Fact]
-        public void PublishLocalCopyWritesEverySiteWithItsLinksMadeLocal()
+        // Ticked, "Force all text/html content to a .htm file extension" renames products.html;
+        // left clear, the page keeps its name and about.htm's relative link to it still resolves.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void PublishLocalCopyWritesEverySiteWithItsLinksMadeLocal(bool bForceHtml)
         {
             string sOut = Path.Combine(Path.GetTempPath(), "AthenaPublish" + Guid.NewGuid().ToString("N"));
             using (var site = new TestSite())
             {
+                site.Html("/about.htm", "<html><body><a href=\"products.html\">Products</a></body></html>");
+                site.Html("/products.html", "<html><body>Products</body></html>");
                 AddSite("_buttonAddSite", site.Domain);
                 Crawl();
-                using (Ui.Answer(f => f is formPublishLocal && Ui.Type(f, "_textOutputFolder", sOut) && Ui.Click(f, "_buttonOK")))
+                using (Ui.Answer(f =>
+                {
+                    if (!(f is formPublishLocal)) return false;
+                    Ui.Type(f, "_textOutputFolder", sOut);
+                    Ui.Field<CheckBox>(f, "_checkForceHtml").Checked = bForceHtml;
+                    return Ui.Click(f, "_buttonOK");
+                }))
                     Ui.Press(_form, "_buttonLocal");
 
                 string sSite = Path.Combine(sOut, site.Domain);
-                Assert.Equal(new[] { "about.htm", "bg.gif", "index.htm", "logo.gif", "style.css" },
+                string sProducts = bForceHtml ? "products.htm" : "products.html";
+                Assert.Equal(new[] { "about.htm", "bg.gif", "index.htm", "logo.gif", sProducts, "style.css" },
                     Directory.GetFiles(sSite).Select(Path.GetFileName).OrderBy(f => f));
                 string sIndex = File.ReadAllText(Path.Combine(sSite, "index.htm"));
                 Assert.Contains("<a href=\"about.htm\">", sIndex);
                 Assert.Contains("<a href=\"docs/guide.htm\">", sIndex);
                 Assert.Contains("<a href=\"../about.htm\">", File.ReadAllText(Path.Combine(sSite, "docs", "guide.htm")));
+                Assert.Contains("<a href=\"products.html\">", File.ReadAllText(Path.Combine(sSite, "about.htm")));
                 Assert.Equal(site.Files["/style.css"].Value, File.ReadAllBytes(Path.Combine(sSite, "style.css")));
                 Assert.Equal(TestSite.Gif, File.ReadAllBytes(Path.Combine(sSite, "logo.gif")));
             }

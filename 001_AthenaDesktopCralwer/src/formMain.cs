@@ -651,7 +651,7 @@ namespace Athena_Desktop_Cralwer
                     // The content type decides the extension passed to GetSafePath. Types not
                     // listed here keep their own name, passed with false and no extension.
                     if (pageItem.ContentType.StartsWith("text/html"))
-                        pageItem.SafePath = AthenaUtilities.GetSafePath(pageItem.Path, true, "htm");
+                        pageItem.SafePath = AthenaUtilities.GetSafePath(pageItem.Path, dialogPublish.ForceHtml, "htm");
                     else if (pageItem.ContentType.StartsWith("text/css"))
                         pageItem.SafePath = AthenaUtilities.GetSafePath(pageItem.Path, true, "css");
                     else if (pageItem.ContentType.StartsWith("text/javascript"))

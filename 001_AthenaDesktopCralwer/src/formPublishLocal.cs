@@ -48,6 +48,17 @@ namespace Athena_Desktop_Cralwer
 		}
 
 		/// <summary>
+		/// Force Html
+		/// </summary>
+		public bool ForceHtml
+		{
+			get
+			{
+				return this._checkForceHtml.Checked;
+			}
+		}
+
+		/// <summary>
 		/// Dispose
 		/// </summary>
 		/// <param name="disposing">Disposing</param>
