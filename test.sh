@@ -6,7 +6,8 @@ set -u
 cd "$(dirname "$0")"
 dotnet build AthenaDesktopCrawler.sln || exit 1
 export AEGIS_RELEASES=$(mktemp -d) MONO_IOMAP=all
-mono stubs/aegis/bin/Debug/net48/AegisStub.exe 8731 "$AEGIS_RELEASES" & stub=$!
+bash stubs/aegis/tls.sh 8732 || exit 1
+mono stubs/aegis/bin/Debug/net48/AegisStub.exe 8731 8732 "$AEGIS_RELEASES" & stub=$!
 for i in $(seq 50); do (exec 3<>/dev/tcp/localhost/8731) 2>/dev/null && break; sleep 0.2; done
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :97 -screen 0 1280x1024x24 & xvfb=$!

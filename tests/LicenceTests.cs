@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Athena_Desktop_Cralwer;
 using Xunit;
@@ -70,6 +72,48 @@ namespace Athena.Tests
             using (Ui.Answer())
             {
                 Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
+            }
+        }
+
+        // The stand-in serves the installer over https and without a content length.
+        [Fact]
+        public void WithANewerVersionPublishedTheInstallerIsDownloadedOverHttpsAndTheDialogClosesWithOk()
+        {
+            string sRelease = Path.Combine(Environment.GetEnvironmentVariable("AEGIS_RELEASES"), "Zenvavo.Applications.Athena-99.0.0.0.msi");
+            byte[] arrInstaller = System.Text.Encoding.ASCII.GetBytes("the newer installer");
+            File.WriteAllBytes(sRelease, arrInstaller);
+            var before = Directory.GetFiles(Path.GetTempPath(), "*.msi");
+            try
+            {
+                using (var dialog = new formUpdate())
+                using (Ui.Answer())
+                {
+                    Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+                }
+            }
+            finally
+            {
+                File.Delete(sRelease);
+            }
+
+            string sDownload = Directory.GetFiles(Path.GetTempPath(), "*.msi").Except(before).Single();
+            Assert.Equal(arrInstaller, File.ReadAllBytes(sDownload));
+            File.Delete(sDownload);
+        }
+
+        [Fact]
+        public void ADownloadThatCannotReachItsServerClosesTheUpdateDialogWithCancel()
+        {
+            using (var dialog = new formUpdate())
+            {
+                Ui.Field<Timer>(dialog, "_timerCheck").Stop();
+                typeof(formUpdate).GetField("_sUpdateUrl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, "localhost:1/releases/none.msi");
+                var started = DateTime.Now;
+                using (Ui.Answer(f => f == dialog && Ui.Call(f, "PerformUpdate") == null))
+                {
+                    Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
+                }
+                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30));
             }
         }
 

@@ -14,6 +14,7 @@ namespace Athena_Desktop_Cralwer
         private string _sUpdateUrl = null;
         private int _iBytesRead;
         private int _iBytesTotal;
+        private bool _bUpdateFailed;
         private System.Threading.Thread _threadUpdate;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel _panelHeader;
@@ -43,37 +44,46 @@ namespace Athena_Desktop_Cralwer
 
         private void UpdateThreadEntry()
         {
-            // Determine target filename
-            string guidFile = Path.GetTempPath();
-            guidFile = guidFile + @"\" + Guid.NewGuid().ToString() + ".msi";
-
-            // Download file from server
-            WebRequest wreq = WebRequest.Create(@"http://" + _sUpdateUrl);
-            WebResponse wres = wreq.GetResponse();
-            _iBytesTotal = (int)(((HttpWebResponse)wres).ContentLength);
-            Stream streamUpdate = wres.GetResponseStream();
-            FileStream fileUpdate = System.IO.File.Create(guidFile);
-
-            byte[] buffer = new byte[10 * 1024];
-            int liBytesRead;
-            do
+            // A failure is left to the progress timer, which closes the dialog.
+            try
             {
-                liBytesRead = streamUpdate.Read(buffer, 0, buffer.Length);
+                // Determine target filename
+                string guidFile = Path.GetTempPath();
+                guidFile = guidFile + @"\" + Guid.NewGuid().ToString() + ".msi";
 
-                // Write to file
-                if (liBytesRead > 0)
+                // Download file from server over https, so that the installer is not changed on the way
+                WebRequest wreq = WebRequest.Create(@"https://" + _sUpdateUrl);
+                using (WebResponse wres = wreq.GetResponse())
+                using (Stream streamUpdate = wres.GetResponseStream())
+                using (FileStream fileUpdate = System.IO.File.Create(guidFile))
                 {
-                    fileUpdate.Write(buffer, 0, liBytesRead);
-                    _iBytesRead += liBytesRead;
-                }
-            }
-            while (liBytesRead > 0);
-            fileUpdate.Close();
-            streamUpdate.Close();
-            wres.Close();
+                    // -1 when the server sends no content length: the total is then known at the end.
+                    _iBytesTotal = (int)(((HttpWebResponse)wres).ContentLength);
 
-            // Execute new installer
-            Process.Start(guidFile);
+                    byte[] buffer = new byte[10 * 1024];
+                    int liBytesRead;
+                    do
+                    {
+                        liBytesRead = streamUpdate.Read(buffer, 0, buffer.Length);
+
+                        // Write to file
+                        if (liBytesRead > 0)
+                        {
+                            fileUpdate.Write(buffer, 0, liBytesRead);
+                            _iBytesRead += liBytesRead;
+                        }
+                    }
+                    while (liBytesRead > 0);
+                    if (_iBytesTotal < 0) _iBytesTotal = _iBytesRead;
+                }
+
+                // Execute new installer
+                Process.Start(guidFile);
+            }
+            catch
+            {
+                _bUpdateFailed = true;
+            }
         }
 
         private void _timerCheck_Tick(object sender, EventArgs e)
@@ -108,14 +118,22 @@ namespace Athena_Desktop_Cralwer
 
         private void _timerProgress_Tick(object sender, EventArgs e)
         {
-            _progressUpdates.Maximum = _iBytesTotal;
-            _progressUpdates.Value = _iBytesRead;
-            _labelUpdates.Text = "Downloading latest version (" + (_iBytesRead / 1000) + "KB  of " + (_iBytesTotal / 1000) + "KB)...";
+            // Read once, as the download thread goes on adding to it.
+            int iBytesRead = _iBytesRead;
+            _progressUpdates.Maximum = Math.Max(_iBytesTotal, iBytesRead);
+            _progressUpdates.Value = iBytesRead;
+            _labelUpdates.Text = "Downloading latest version (" + (iBytesRead / 1000) + "KB  of " + (_iBytesTotal / 1000) + "KB)...";
 
             // Check for closure
-            if (_iBytesTotal == _iBytesRead)
+            if (_iBytesTotal == iBytesRead)
             {
                 DialogResult = System.Windows.Forms.DialogResult.OK;
+                Close();
+            }
+            else if (_bUpdateFailed)
+            {
+                // A download that failed closes the dialog as a failed check does.
+                DialogResult = DialogResult.Cancel;
                 Close();
             }
         }

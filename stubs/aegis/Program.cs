@@ -1,8 +1,10 @@
 // Stand-in for the vendor's licence and update server (the SOAP 1.1 web service at
 // /LicenseValidator.asmx, namespace http://tempuri.org/), which can't be had here.
 // It refuses every licence key and every trial request, reports the newest installer found in
-// a releases folder as the latest version, and serves those installers.
-// Usage: mono AegisStub.exe PORT RELEASES_FOLDER
+// a releases folder as the latest version, and serves those installers over https on a second
+// port, without a content length; Mono's HttpListener takes that port's certificate from
+// ~/.config/.mono/httplistener (stubs/aegis/tls.sh makes one).
+// Usage: mono AegisStub.exe PORT TLS_PORT RELEASES_FOLDER
 using System;
 using System.IO;
 using System.Linq;
@@ -20,13 +22,16 @@ namespace AegisStub
 
         static string _sReleases;
         static string _sHost;
+        static string _sTlsHost;
 
         static void Main(string[] args)
         {
             _sHost = "localhost:" + int.Parse(args[0]);
-            _sReleases = args[1];
+            _sTlsHost = "localhost:" + int.Parse(args[1]);
+            _sReleases = args[2];
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://" + _sHost + "/");
+            listener.Prefixes.Add("https://" + _sTlsHost + "/");
             listener.Start();
             Console.WriteLine("Aegis stand-in listening on http://" + _sHost + "/LicenseValidator.asmx");
             while (true)
@@ -58,7 +63,6 @@ namespace AegisStub
                 }
                 byte[] arrData = File.ReadAllBytes(sFile);
                 context.Response.ContentType = "application/octet-stream";
-                context.Response.ContentLength64 = arrData.Length;
                 context.Response.OutputStream.Write(arrData, 0, arrData.Length);
                 return;
             }
@@ -83,7 +87,7 @@ namespace AegisStub
                 case "GetUpdateUrl":
                     string sName = arrArgs[0] + "-" + arrArgs[1] + ".msi";
                     if (!File.Exists(Path.Combine(_sReleases, sName))) Fault(context, "No release " + sName + " is published.");
-                    else Reply(context, "GetUpdateUrl", _sHost + "/releases/" + sName);
+                    else Reply(context, "GetUpdateUrl", _sTlsHost + "/releases/" + sName);
                     break;
                 default:
                     Fault(context, elementCall.LocalName + " is refused.");
