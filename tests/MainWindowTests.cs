@@ -146,17 +146,23 @@ namespace Athena.Tests
             AddRule("Skip private", "/private", "SkipPage", "_buttonOK");
             AddRule("Not wanted", "/private", "StopCrawl", "_buttonCancel");
             AddRule("Stop at end", "/private", "StopCrawl", "_buttonOK");
+            // OK with no action chosen keeps the new rule's Continue and saves the rest.
+            using (Ui.Answer(f => f is formAddCrawlRule && Ui.Type(f, "_textDomain", "No action")
+                && (Ui.Field<ComboBox>(f, "_comboRuleType").SelectedItem = "Contain") != null && Ui.Click(f, "_buttonOK")))
+                Ui.Press(_form, "_buttonAddRule");
 
-            Assert.Equal(new[] { "Skip private", "Stop at end" }, rules.Select(r => r.Name));
-            Assert.Equal(new[] { "Skip private", "Stop at end" }, list.Items.Cast<string>());
+            Assert.Equal(new[] { "Skip private", "Stop at end", "No action" }, rules.Select(r => r.Name));
+            Assert.Equal(new[] { "Skip private", "Stop at end", "No action" }, list.Items.Cast<string>());
             Assert.Equal("/private", rules[0].Expression);
             Assert.Equal(AthenaCrawlRule.AthenaCrawlRuleResult.SkipPage, rules[0].Result);
+            Assert.Equal(AthenaCrawlRule.AthenaCrawlRuleType.Contain, rules[2].Type);
+            Assert.Equal(AthenaCrawlRule.AthenaCrawlRuleResult.Continue, rules[2].Result);
 
             list.SelectedIndex = 0;
             Ui.Press(_form, "_buttonDeleteRule");
 
-            Assert.Equal(new[] { "Stop at end" }, rules.Select(r => r.Name));
-            Assert.Equal(new[] { "Stop at end" }, list.Items.Cast<string>());
+            Assert.Equal(new[] { "Stop at end", "No action" }, rules.Select(r => r.Name));
+            Assert.Equal(new[] { "Stop at end", "No action" }, list.Items.Cast<string>());
         }
 
         [Fact]

@@ -96,8 +96,8 @@ namespace Athena_Desktop_Cralwer
         }
 
         /// <summary>
-        /// Runs before the button's OK DialogResult closes the form; a combo with no selection
-        /// throws here.
+        /// Runs before the button's OK DialogResult closes the form. The action combo has no
+        /// selection for a rule whose Result is Continue, and the rule then keeps Continue.
         /// </summary>
         private void _buttonOK_Click(object sender, EventArgs e)
         {
@@ -105,7 +105,8 @@ namespace Athena_Desktop_Cralwer
             _ruleCurrrent.Expression = _textExpression.Text;
             _ruleCurrrent.Occurs = (AthenaCrawlRule.AthenaCrawlRuleOccurance)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleOccurance), _comboRuleOccurance.SelectedItem.ToString());
             _ruleCurrrent.Target = (AthenaCrawlRule.AthenaCrawlRuleTarget)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleTarget), _comboRuleTarget.SelectedItem.ToString());
-            _ruleCurrrent.Result = (AthenaCrawlRule.AthenaCrawlRuleResult)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleResult), _comboRuleAction.SelectedItem.ToString());
+            if (_comboRuleAction.SelectedItem != null)
+                _ruleCurrrent.Result = (AthenaCrawlRule.AthenaCrawlRuleResult)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleResult), _comboRuleAction.SelectedItem.ToString());
             _ruleCurrrent.Affirmative = (AthenaCrawlRule.AthemaCrawlRuleAffirmative)Enum.Parse(typeof(AthenaCrawlRule.AthemaCrawlRuleAffirmative), _comboRuleAffirmative.SelectedItem.ToString());
             _ruleCurrrent.Type = (AthenaCrawlRule.AthenaCrawlRuleType)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleType), _comboRuleType.SelectedItem.ToString());
         }
