@@ -24,6 +24,8 @@ namespace Athena.Tests
                 site.Html("/products.html", "<html><body>Products</body></html>");
                 AddSite("_buttonAddSite", site.Domain);
                 Crawl();
+                // a site added after the crawl, with no pages and no nodes below its own
+                AddSite("_buttonAddSite", "www.example.com");
                 using (Ui.Answer(f =>
                 {
                     if (!(f is formPublishLocal)) return false;

@@ -676,7 +676,9 @@ namespace Athena_Desktop_Cralwer
                 if (!Directory.Exists(sRootFolder))
                     Directory.CreateDirectory(sRootFolder);
 
-                ProcessPublishFolder(sRootFolder, siteNode.Nodes[siteNode.Nodes.Count-1].Nodes, site);   
+                // A site that has not been crawled since it was added or reset has no nodes below it.
+                if (siteNode.Nodes.Count > 0)
+                    ProcessPublishFolder(sRootFolder, siteNode.Nodes[siteNode.Nodes.Count-1].Nodes, site);   
             }
         }
 
