@@ -66,6 +66,23 @@ namespace Athena.Tests
         }
 
         [Fact]
+        public void EachPageLandsInItsOwnFolderNotInANamesakeDeeperDownOrUnderAFile()
+        {
+            _site.Html("/", "<a href=\"/a/docs/x.htm\">X</a> <a href=\"/docs/guide.htm\">Guide</a> <a href=\"/team\">Team</a> <a href=\"/team/ann.htm\">Ann</a>");
+            _site.Html("/a/docs/x.htm", "X");
+            _site.Html("/team", "Team");
+            _site.Html("/team/ann.htm", "Ann");
+
+            Crawl();
+
+            Func<TreeNode, string, TreeNode> folder = (parent, sName) => parent.Nodes.Cast<TreeNode>().Single(n => n.Text == sName && n.ImageIndex == 12);
+            var files = SiteNode.Nodes[4];
+            Assert.Equal(new[] { "guide.htm" }, Texts(folder(files, "docs")));
+            Assert.Equal(new[] { "x.htm" }, Texts(folder(folder(files, "a"), "docs")));
+            Assert.Equal(new[] { "ann.htm" }, Texts(folder(files, "team")));
+        }
+
+        [Fact]
         public void StopEndsARunningCrawlAndRestoresTheButtons()
         {
             _site.Html("/", "<a href=\"n1.htm\">1</a>");

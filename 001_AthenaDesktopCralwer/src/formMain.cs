@@ -351,9 +351,8 @@ namespace Athena_Desktop_Cralwer
             //
             for (var index = 1; index < parts.Length - 1; index++)
             {
-                // The lookup searches the whole subtree below nodeParent, not only its direct
-                // children. A folder name that already exists deeper down is reused from that
-                // position.
+                // The lookup searches only the folders directly below nodeParent, so a name that
+                // exists deeper down, or as a file, is not reused.
                 var node = GetNodeByName(nodeParent, parts[index]);
                 if (node == null)
                 {
@@ -370,19 +369,15 @@ namespace Athena_Desktop_Cralwer
         }
 
         /// <summary>
-        /// Depth-first search by display text. Returns the first match, or null when nothing
-        /// matches.
+        /// Search of the direct children by display text, for a folder node (icon 12). Returns the
+        /// first match, or null when nothing matches.
         /// </summary>
         private TreeNode GetNodeByName(TreeNode nodeFrom, string sName)
         {
             foreach (TreeNode child in nodeFrom.Nodes)
             {
-                if (child.Text == sName)
+                if (child.Text == sName && child.ImageIndex == 12)
                     return child;
-
-                var node = GetNodeByName(child, sName);
-                if (node != null)
-                    return node;
             }
 
             return null;
