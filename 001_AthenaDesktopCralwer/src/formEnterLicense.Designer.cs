@@ -104,7 +104,7 @@ namespace Athena_Desktop_Cralwer
             this._labelAddWebSite.AutoSize = true;
             this._labelAddWebSite.BackColor = System.Drawing.Color.Transparent;
             this._labelAddWebSite.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this._labelAddWebSite.ForeColor = System.Drawing.Color.Transparent;
+            this._labelAddWebSite.ForeColor = System.Drawing.Color.White;
             this._labelAddWebSite.Location = new System.Drawing.Point(50, 16);
             this._labelAddWebSite.Name = "_labelAddWebSite";
             this._labelAddWebSite.Size = new System.Drawing.Size(153, 24);

@@ -80,7 +80,8 @@ namespace Athena_Desktop_Cralwer
             // Get the source code for the current site
             _textSource.Text = _browserExpression.Document.Body.Parent.OuterHtml;
 
-            // Add the click event for the document
+            // Add the click event for the document, once, as this event comes again for each frame
+            _browserExpression.Document.Click -= new HtmlElementEventHandler(Document_Click);
             _browserExpression.Document.Click += new HtmlElementEventHandler(Document_Click);
 
             // Build the document tree

@@ -563,17 +563,21 @@ namespace Athena_Desktop_Cralwer
                     this._pageSelected = _treeSitesView.SelectedNode.Tag as AthenaPageData;
                     this._labelPictureName.Text = _pageSelected.Path;
 
-                    // Loads the picture the crawler cached in its temporary file.
+                    // Loads the picture the crawler cached in its temporary file, in place of the
+                    // one shown before, which is released.
+                    if (_picturePicturePreview.Image != null)
+                        _picturePicturePreview.Image.Dispose();
                     _picturePicturePreview.Image = System.Drawing.Image.FromFile(_pageSelected.TempFileName);
                     break;
 
                 case 17://extract output node
                     if (_treeSitesView.SelectedNode.Text == "XML Data Extract")
                     {
-                        // GetTempFileName creates an empty .tmp file. A sibling with the same base
-                        // name and an .xml extension is written instead, so that the browser
-                        // renders it as XML.
+                        // GetTempFileName creates an empty .tmp file, which is deleted. A sibling
+                        // with the same base name and an .xml extension is written instead, so
+                        // that the browser renders it as XML.
                         var sTempFileName = System.IO.Path.GetTempFileName();
+                        System.IO.File.Delete(sTempFileName);
                         var sFileName = System.IO.Path.GetDirectoryName(sTempFileName) + @"\" + Path.GetFileNameWithoutExtension(sTempFileName) + ".xml";
                         var stream = System.IO.File.CreateText(sFileName);
                         stream.Write(_projectCurrent.DataExtractXml);
