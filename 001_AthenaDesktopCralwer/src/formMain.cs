@@ -123,8 +123,9 @@ namespace Athena_Desktop_Cralwer
 
         /// <summary>
         /// Order matters here: the licence check, then the update check, then the controls.
-        /// Returning early on either failure means InitializeComponent never runs, so nothing past
-        /// this point may be used on that path.
+        /// Returning early, when the licence check fails or once an update has been downloaded and
+        /// started, means InitializeComponent never runs, so nothing past this point may be used
+        /// on that path.
         /// </summary>
         public formMain()
         {
@@ -139,8 +140,12 @@ namespace Athena_Desktop_Cralwer
                 return;
             }
 
+            //
+            // With no newer version, or no answer from the server, the program goes on; an update
+            // that was downloaded and started needs this version closed.
+            //
             bReturn = CheckUpdates();
-            if (bReturn == false)
+            if (bReturn == true)
             {
                 this.Close();
                 Application.Exit();
