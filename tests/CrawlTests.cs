@@ -90,7 +90,10 @@ namespace Athena.Tests
 
             Ui.Press(_form, "_buttonCrawl");
             Ui.Pump(1.5);
+            var stopping = DateTime.Now;
             Ui.Press(_form, "_buttonStopCrawl");
+            // The crawl thread ends after its page and its delay of 500 ms, well before Stop would abort it.
+            Assert.True(DateTime.Now - stopping < TimeSpan.FromSeconds(3));
             int iProcessed = Project.PagesProcessed;
             Ui.Pump(1.5);
 

@@ -40,6 +40,8 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering {
         private Thread _threadCrawler;
         // text log of the crawl
         private string _sLog;
+        // lock for appending to the log
+        private readonly object _objLogLock = new object();
         // pages processed
         private int _iPagesProcessed;
         // start time
@@ -162,9 +164,8 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering {
 
         // logs text to the log string of the crawl thread
         public void LogText(string sText) {
-            // Locks on the current string object; appending replaces _sLog, so calls that start at
-            // different moments can hold different locks.
-            lock  ( _sLog) {
+            // Locks on an object of its own, as appending replaces _sLog.
+            lock  ( _objLogLock) {
                 _sLog += sText;
                 // Keeps only the newest 64000 characters: a 64010-character log drops its first
                 // 10.
@@ -183,14 +184,15 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering {
             _threadCrawler.Start();
 
             // raise the crawl started event
-            CrawlStarted();
+            if ( CrawlStarted != null) CrawlStarted();
         }
 
         // stop the crawler
         public void Stop() {
             if ( !_bCrawling) return;
-            // Waits up to 5000 ms for the thread to end before aborting it. Nothing shown clears
-            // _bCrawling before this wait.
+            // Clearing _bCrawling asks the thread to leave its loop; it is aborted only if it has
+            // not ended within 5000 ms.
+            _bCrawling = false;
             bool bWaiting = _threadCrawler.Join( _ciTHREAD_TERMINATE_WAIT);
             if ( !bWaiting) {
                 _threadCrawler.Abort();
@@ -198,7 +200,7 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering {
             _bCrawling = false;
 
             // raise the crawl stopped event
-            CrawlStopped(false);
+            if ( CrawlStopped != null) CrawlStopped(false);
         }
 
         // the thread entry point for crawling
@@ -225,9 +227,11 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering {
                 // delay
                 Thread.Sleep( _iRequestIntervalDelay);
             } while ( _bCrawling && bProcessed);
+            // A crawl that Stop ended is reported by Stop, which is waiting for this thread.
+            if ( !_bCrawling) return;
             _bCrawling = false;
             // Raised on the crawl thread, so handlers that touch UI must marshal back themselves.
-            CrawlStopped(true);
+            if ( CrawlStopped != null) CrawlStopped(true);
         }
 
         // get an extract set by name
