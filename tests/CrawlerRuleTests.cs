@@ -9,7 +9,8 @@ using Status = Zenvavo.Applications.Athena.Components.DataGathering.AthenaPageDa
 
 namespace Athena.Tests
 {
-    // What ProcessPage does with each rule result, before and after the download.
+    // What ProcessPage does with each rule result, before and after the download, and crawls of
+    // the library with no handler or no project.
     public class CrawlerRuleTests
     {
         // Crawls a test site of its own with the rule before the download, then another after it,
@@ -100,6 +101,41 @@ namespace Athena.Tests
                 Assert.Equal(Status.Skipped, pages["/about.htm"].GatherStatus);
                 Assert.Contains(pages.Values, p => p.GatherStatus == Status.Pending);
             });
+        }
+
+        [Fact]
+        public void WithNoHandlerOnItsEventsACrawlStartsEndsAndStops()
+        {
+            using (var site = new TestSite())
+            {
+                var project = new AthenaCrawlProject { RequestIntervalDelay = 0 };
+                project.Sites.Add(new AthenaSiteProcessor { Domain = site.Domain, Project = project });
+
+                project.Start();
+                Ui.Field<System.Threading.Thread>(project, "_threadCrawler").Join();
+                Assert.Equal(7, project.PagesProcessed);
+
+                project.Sites[0].Pages.Clear();
+                project.Start();
+                project.Stop();
+                Assert.False(Ui.Field<System.Threading.Thread>(project, "_threadCrawler").IsAlive);
+            }
+        }
+
+        [Fact]
+        public void WithNoProjectAProcessorCrawlsWithTheProjectDefaults()
+        {
+            using (var site = new TestSite())
+            {
+                site.Html("/", "<html><head><title>Home</title></head><body><a href=\"about.htm\">About</a></body></html>");
+                var processor = new AthenaSiteProcessor { Domain = site.Domain };
+
+                processor.ProcessAllPages();
+
+                Assert.Equal(new[] { "", "/about.htm" }, processor.Pages.Values.Select(p => p.Path));
+                Assert.All(processor.Pages.Values, p => Assert.Equal(Status.Complete, p.GatherStatus));
+                Assert.Equal("About", processor.Pages["/about.htm"].Title);
+            }
         }
 
         [Fact]

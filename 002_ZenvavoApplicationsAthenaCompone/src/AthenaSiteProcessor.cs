@@ -54,6 +54,8 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
         private string _sDomain;
         private List<string> _listInitialPages;
         private AthenaCrawlProject _projectOwner;
+        // The settings used with no owner project: a new project's, with no extracts
+        private static readonly AthenaCrawlProject _projectDefaults = new AthenaCrawlProject();
         
         #endregion
 
@@ -492,6 +494,7 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                     if (pageData.GatherStatus != AthenaPageData.AthenaPageDataStatus.Pending) return bContinue;
 
                     pageData.GatherStatus = AthenaPageData.AthenaPageDataStatus.InProgress;
+                    AthenaCrawlProject projectSettings = _projectOwner ?? _projectDefaults;
 
                     //Determine what extraction rules to execute before and after pulling the page
                     List<AthenaDataExtraction> listExtractsAfter = new List<AthenaDataExtraction>();
@@ -500,7 +503,7 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                     bool bExpressions = true;
                     // BeforeDownload rules run here, so any result other than Continue keeps that
                     // extract out of the post-download list.
-                    foreach (AthenaDataExtraction extract in _projectOwner.DataExtracts)
+                    foreach (AthenaDataExtraction extract in projectSettings.DataExtracts)
                     {
                         bool bExecuteExtraction = true;
                         foreach(AthenaCrawlRule rule in extract.Rules)
@@ -557,7 +560,7 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
 
                     //Pull down the page
                     HttpWebRequest httpRequestObject = (HttpWebRequest)HttpWebRequest.Create("http://" + Domain + pageData.Path);
-                    httpRequestObject.UserAgent = _projectOwner.UserAgent;
+                    httpRequestObject.UserAgent = projectSettings.UserAgent;
 
                     HttpWebResponse httpResponseObject = (HttpWebResponse)httpRequestObject.GetResponse();
                     // Every response whose content type holds "text/" is buffered as text as well
@@ -578,11 +581,11 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                     StringBuilder sb = new StringBuilder();
                     // DataChunkSize must be positive; the buffer is allocated at that size before
                     // reading.
-                    Byte[] readBuffer = new byte[_projectOwner.DataChunkSize];
+                    Byte[] readBuffer = new byte[projectSettings.DataChunkSize];
                     Stream responseRead = httpResponseObject.GetResponseStream();
                     while (true)
                     {
-                        int iRead = responseRead.Read(readBuffer, 0, _projectOwner.DataChunkSize);
+                        int iRead = responseRead.Read(readBuffer, 0, projectSettings.DataChunkSize);
 
                         if (0 < iRead)
                         {
@@ -764,7 +767,7 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
             // RequestIntervalDelay between requests.
             while (ProcessNextPage())
             {
-                Thread.Sleep(_projectOwner.RequestIntervalDelay);
+                Thread.Sleep((_projectOwner ?? _projectDefaults).RequestIntervalDelay);
             }
         }
 
