@@ -9,7 +9,7 @@ namespace Athena.Tests
 {
     // A small web site of the tests' own on localhost: pages that link to each other relatively
     // and from the root, one page in a folder, an image, a style sheet with a background image,
-    // and a link that answers 404.
+    // a link that answers 404, and a link, an image and a background image on another site.
     class TestSite : IDisposable
     {
         // a 1x1 GIF
@@ -24,10 +24,11 @@ namespace Athena.Tests
         {
             Html("/", "<html><head><title>Home</title><link rel=\"stylesheet\" href=\"style.css\"></head><body><h1>Welcome</h1>" +
                 "<span class=\"price\">Price 12.50</span><a href=\"about.htm\">About</a> <a href=\"/docs/guide.htm\">Guide</a>" +
-                "<img src=\"logo.gif\"><a href=\"missing.htm\">Missing</a></body></html>");
+                "<img src=\"logo.gif\"><a href=\"missing.htm\">Missing</a><a href=\"https://www.example.com/\">Elsewhere</a>" +
+                "<img src=\"https://www.example.com/logo.gif\"></body></html>");
             Html("/about.htm", "<html><head><title>About</title></head><body><h1>About us</h1><a href=\"/\">Home</a></body></html>");
             Html("/docs/guide.htm", "<html><head><title>Guide</title></head><body><h1>Guide</h1><a href=\"/about.htm\">About</a></body></html>");
-            Add("/style.css", "text/css", Encoding.ASCII.GetBytes("body { background-image: url(bg.gif); }"));
+            Add("/style.css", "text/css", Encoding.ASCII.GetBytes("body { background-image: url(bg.gif); } h1 { background-image: url(https://www.example.com/bg.gif); }"));
             Add("/logo.gif", "image/gif", Gif);
             Add("/bg.gif", "image/gif", Gif);
 

@@ -228,9 +228,9 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                     sPath = sPath.Substring(7 + Domain.Length);
                     sUpperPath = sPath.ToUpper();
                 }
-                else if (sUpperPath.StartsWith("HTTP://"))
+                else if (sUpperPath.StartsWith("HTTP://") || sUpperPath.StartsWith("HTTPS://"))
                 {
-                    //Unable to pull from other domains
+                    //Unable to pull from other domains, or over https
                     return;
                 }
 
@@ -355,9 +355,9 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                     sPath = sPath.Substring(7 + Domain.Length);
                     sUpperPath = sPath.ToUpper();
                 }
-                else if (sUpperPath.StartsWith("HTTP://"))
+                else if (sUpperPath.StartsWith("HTTP://") || sUpperPath.StartsWith("HTTPS://"))
                 {
-                    //Unable to pull from other domains
+                    //Unable to pull from other domains, or over https
                     return;
                 }
 
@@ -432,9 +432,9 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                     sPath = sPath.Substring(7 + Domain.Length);
                     sUpperPath = sPath.ToUpper();
                 }
-                else if (sUpperPath.StartsWith("HTTP://"))
+                else if (sUpperPath.StartsWith("HTTP://") || sUpperPath.StartsWith("HTTPS://"))
                 {
-                    //Unable to pull from other domains
+                    //Unable to pull from other domains, or over https
                     return;
                 }
                 if (sUpperPath.StartsWith("HTTP%3A%2F%2F")) return;
