@@ -57,6 +57,7 @@ namespace Athena.Tests
             Assert.Equal("docs/index.htm", AthenaUtilities.GetSafePath("/docs/", true, "htm"));
             Assert.Equal("docs/guide.htm", AthenaUtilities.GetSafePath("/docs/guide.php", true, "htm"));
             Assert.Equal("script.js", AthenaUtilities.GetSafePath("/script", true, "js"));
+            Assert.Equal("v1.2/script.js", AthenaUtilities.GetSafePath("/v1.2/script", true, "js"));
             Assert.Equal("my page.gif", AthenaUtilities.GetSafePath("/my%20page.gif", false, ""));
             Assert.Equal("b_c.gif", AthenaUtilities.GetSafePath("/a/../../b:c.gif", false, ""));
             Assert.Equal("b/c.gif", AthenaUtilities.GetSafePath("/a/. ./../b/./c.gif", false, ""));

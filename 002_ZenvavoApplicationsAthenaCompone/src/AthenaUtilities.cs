@@ -36,10 +36,12 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                 // The query string is dropped, and the counter suffix stands in for it so that
                 // different queries do not share one file.
                 sPath = sPath.Split('?')[0];
+                if (sPath.EndsWith("/")) sPath = sPath + "index." + sForcedExtension;
                 bQueryString = true;
             }
             sPath = sPath.Replace("%20", " ");
-            if (sPath.IndexOf('.') >= 0 && (bForceHtml || bQueryString))
+            // Only a dot in the file name starts an extension, not one in a folder name.
+            if (sPath.LastIndexOf('.') > sPath.LastIndexOf('/') && (bForceHtml || bQueryString))
             {
                 string[] arrItems = sPath.Split('.');
                 int iLastSize = arrItems[arrItems.Length - 1].Length;
@@ -242,8 +244,8 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                     sReturn = AthenaUtilities.CaseInsensativeReplace(sReturn, "href=\"" + sLink + "\"", "href=\"" + sSafeFrom + "\"");
                     // The unquoted forms need a space, '>' or "/>" after the link so that a
                     // shorter link cannot match the start of a longer one.
-                    sReturn = AthenaUtilities.CaseInsensativeReplace(sReturn, "src=" + sLink + " ", "src=\"" + sSafeFrom + "\"");
-                    sReturn = AthenaUtilities.CaseInsensativeReplace(sReturn, "href=" + sLink + " ", "href=\"" + sSafeFrom + "\"");
+                    sReturn = AthenaUtilities.CaseInsensativeReplace(sReturn, "src=" + sLink + " ", "src=\"" + sSafeFrom + "\" ");
+                    sReturn = AthenaUtilities.CaseInsensativeReplace(sReturn, "href=" + sLink + " ", "href=\"" + sSafeFrom + "\" ");
                     sReturn = AthenaUtilities.CaseInsensativeReplace(sReturn, "src=" + sLink + ">", "src=\"" + sSafeFrom + "\">");
                     sReturn = AthenaUtilities.CaseInsensativeReplace(sReturn, "href=" + sLink + ">", "href=\"" + sSafeFrom + "\">");
                     sReturn = AthenaUtilities.CaseInsensativeReplace(sReturn, "src=" + sLink + "/>", "src=\"" + sSafeFrom + "\"/>");
