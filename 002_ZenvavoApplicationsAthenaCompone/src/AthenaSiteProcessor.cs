@@ -742,9 +742,10 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering
                     pageData.GatherStatus = AthenaPageData.AthenaPageDataStatus.Complete;
                     WriteLine(pageData.Path + " (ContentType: " + pageData.ContentType + ") (HttpCode: " + pageData.HttpCode + ") (Title: " + pageData.Title +")");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     pageData.GatherStatus = AthenaPageData.AthenaPageDataStatus.Failed;
+                    WriteLine(pageData.Path + " (Failed: " + ex.Message + ")");
                 }
                 finally
                 {
