@@ -12,7 +12,7 @@ namespace Athena_Desktop_Cralwer
         /// Must be set before showing: Load reads it unchecked, and OK writes the edits into this
         /// same object.
         /// </summary>
-        private AthenaCrawlRule _ruleCurrrent = null;
+        private AthenaCrawlRule _ruleCurrent = null;
 
         public formAddCrawlRule()
         {
@@ -21,8 +21,8 @@ namespace Athena_Desktop_Cralwer
 
         public AthenaCrawlRule Rule
         {
-            get { return _ruleCurrrent; }
-            set { _ruleCurrrent = value; }
+            get { return _ruleCurrent; }
+            set { _ruleCurrent = value; }
         }
 
         /// <summary>
@@ -41,14 +41,14 @@ namespace Athena_Desktop_Cralwer
         /// </summary>
         private void formAddCrawlRule_Load(object sender, EventArgs e)
         {
-            _textDomain.Text = _ruleCurrrent.Name;
-            _textExpression.Text = _ruleCurrrent.Expression;
+            _textDomain.Text = _ruleCurrent.Name;
+            _textExpression.Text = _ruleCurrent.Expression;
 
             foreach (AthenaCrawlRule.AthenaCrawlRuleTarget target in Enum.GetValues(typeof(AthenaCrawlRule.AthenaCrawlRuleTarget)))
             {
                 _comboRuleTarget.Items.Add(target.ToString());
             }
-            _comboRuleTarget.SelectedItem = _ruleCurrrent.Target.ToString();
+            _comboRuleTarget.SelectedItem = _ruleCurrent.Target.ToString();
 
             foreach (AthenaCrawlRule.AthenaCrawlRuleOccurance occurs in Enum.GetValues(typeof(AthenaCrawlRule.AthenaCrawlRuleOccurance)))
             {
@@ -56,19 +56,19 @@ namespace Athena_Desktop_Cralwer
             }
             // Selecting the occurrence fires its handler, which may reset the target chosen above;
             // target items must already exist for it to select index 0.
-            _comboRuleOccurance.SelectedItem = _ruleCurrrent.Occurs.ToString();
+            _comboRuleOccurance.SelectedItem = _ruleCurrent.Occurs.ToString();
 
             foreach (AthenaCrawlRule.AthemaCrawlRuleAffirmative affirmative in Enum.GetValues(typeof(AthenaCrawlRule.AthemaCrawlRuleAffirmative)))
             {
                 _comboRuleAffirmative.Items.Add(affirmative.ToString());
             }
-            _comboRuleAffirmative.SelectedItem = _ruleCurrrent.Affirmative.ToString();
+            _comboRuleAffirmative.SelectedItem = _ruleCurrent.Affirmative.ToString();
 
             foreach (AthenaCrawlRule.AthenaCrawlRuleType type in Enum.GetValues(typeof(AthenaCrawlRule.AthenaCrawlRuleType)))
             {
                 _comboRuleType.Items.Add(type.ToString());
             }
-            _comboRuleType.SelectedItem = _ruleCurrrent.Type.ToString();
+            _comboRuleType.SelectedItem = _ruleCurrent.Type.ToString();
 
             foreach (AthenaCrawlRule.AthenaCrawlRuleResult result in Enum.GetValues(typeof(AthenaCrawlRule.AthenaCrawlRuleResult)))
             {
@@ -78,7 +78,7 @@ namespace Athena_Desktop_Cralwer
                     continue;
                 _comboRuleAction.Items.Add(result.ToString());
             }
-            _comboRuleAction.SelectedItem = _ruleCurrrent.Result.ToString();
+            _comboRuleAction.SelectedItem = _ruleCurrent.Result.ToString();
         }
 
         private void _comboRuleOccurance_SelectedIndexChanged(object sender, EventArgs e)
@@ -101,14 +101,14 @@ namespace Athena_Desktop_Cralwer
         /// </summary>
         private void _buttonOK_Click(object sender, EventArgs e)
         {
-            _ruleCurrrent.Name = _textDomain.Text;
-            _ruleCurrrent.Expression = _textExpression.Text;
-            _ruleCurrrent.Occurs = (AthenaCrawlRule.AthenaCrawlRuleOccurance)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleOccurance), _comboRuleOccurance.SelectedItem.ToString());
-            _ruleCurrrent.Target = (AthenaCrawlRule.AthenaCrawlRuleTarget)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleTarget), _comboRuleTarget.SelectedItem.ToString());
+            _ruleCurrent.Name = _textDomain.Text;
+            _ruleCurrent.Expression = _textExpression.Text;
+            _ruleCurrent.Occurs = (AthenaCrawlRule.AthenaCrawlRuleOccurance)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleOccurance), _comboRuleOccurance.SelectedItem.ToString());
+            _ruleCurrent.Target = (AthenaCrawlRule.AthenaCrawlRuleTarget)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleTarget), _comboRuleTarget.SelectedItem.ToString());
             if (_comboRuleAction.SelectedItem != null)
-                _ruleCurrrent.Result = (AthenaCrawlRule.AthenaCrawlRuleResult)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleResult), _comboRuleAction.SelectedItem.ToString());
-            _ruleCurrrent.Affirmative = (AthenaCrawlRule.AthemaCrawlRuleAffirmative)Enum.Parse(typeof(AthenaCrawlRule.AthemaCrawlRuleAffirmative), _comboRuleAffirmative.SelectedItem.ToString());
-            _ruleCurrrent.Type = (AthenaCrawlRule.AthenaCrawlRuleType)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleType), _comboRuleType.SelectedItem.ToString());
+                _ruleCurrent.Result = (AthenaCrawlRule.AthenaCrawlRuleResult)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleResult), _comboRuleAction.SelectedItem.ToString());
+            _ruleCurrent.Affirmative = (AthenaCrawlRule.AthemaCrawlRuleAffirmative)Enum.Parse(typeof(AthenaCrawlRule.AthemaCrawlRuleAffirmative), _comboRuleAffirmative.SelectedItem.ToString());
+            _ruleCurrent.Type = (AthenaCrawlRule.AthenaCrawlRuleType)Enum.Parse(typeof(AthenaCrawlRule.AthenaCrawlRuleType), _comboRuleType.SelectedItem.ToString());
         }
     }
 }

@@ -48,7 +48,7 @@ namespace Athena_Desktop_Cralwer
             this._splitVertical = new System.Windows.Forms.SplitContainer();
             this._splitHorizontal = new System.Windows.Forms.SplitContainer();
             this._treeSitesView = new System.Windows.Forms.TreeView();
-            this._llistImages = new System.Windows.Forms.ImageList(this.components);
+            this._listImages = new System.Windows.Forms.ImageList(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this._panelConsole = new System.Windows.Forms.Panel();
             this._textConsole = new System.Windows.Forms.TextBox();
@@ -69,7 +69,7 @@ namespace Athena_Desktop_Cralwer
             this._groupExtracts = new System.Windows.Forms.GroupBox();
             this._textExpression = new System.Windows.Forms.TextBox();
             this._buttonExpressionBuilder = new System.Windows.Forms.Button();
-            this._labelExtactHelp = new System.Windows.Forms.Label();
+            this._labelExtractHelp = new System.Windows.Forms.Label();
             this._labelExtractName = new System.Windows.Forms.Label();
             this._pictureExtractIcon = new System.Windows.Forms.PictureBox();
             this._panelSite = new System.Windows.Forms.Panel();
@@ -293,7 +293,7 @@ namespace Athena_Desktop_Cralwer
             this._treeSitesView.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this._treeSitesView.Dock = System.Windows.Forms.DockStyle.Fill;
             this._treeSitesView.ImageIndex = 0;
-            this._treeSitesView.ImageList = this._llistImages;
+            this._treeSitesView.ImageList = this._listImages;
             this._treeSitesView.Location = new System.Drawing.Point(0, 26);
             this._treeSitesView.Name = "_treeSitesView";
             treeNode1.ImageIndex = 13;
@@ -332,29 +332,29 @@ namespace Athena_Desktop_Cralwer
             this._treeSitesView.TabIndex = 2;
             this._treeSitesView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this._treeSitesView_AfterSelect);
             // 
-            // _llistImages
+            // _listImages
             // 
-            this._llistImages.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("_llistImages.ImageStream")));
-            this._llistImages.TransparentColor = System.Drawing.Color.Transparent;
-            this._llistImages.Images.SetKeyName(0, "Rules.png");
-            this._llistImages.Images.SetKeyName(1, "Rule.png");
-            this._llistImages.Images.SetKeyName(2, "Sites.png");
-            this._llistImages.Images.SetKeyName(3, "Site.png");
-            this._llistImages.Images.SetKeyName(4, "Pages.png");
-            this._llistImages.Images.SetKeyName(5, "Page.png");
-            this._llistImages.Images.SetKeyName(6, "Pictures.png");
-            this._llistImages.Images.SetKeyName(7, "Picture.png");
-            this._llistImages.Images.SetKeyName(8, "ErrorPages.png");
-            this._llistImages.Images.SetKeyName(9, "ErrorPage.png");
-            this._llistImages.Images.SetKeyName(10, "StyleSheets.png");
-            this._llistImages.Images.SetKeyName(11, "StyleSheet.png");
-            this._llistImages.Images.SetKeyName(12, "Folder.png");
-            this._llistImages.Images.SetKeyName(13, "Extractions.png");
-            this._llistImages.Images.SetKeyName(14, "Extraction.png");
-            this._llistImages.Images.SetKeyName(15, "Athena.ico");
-            this._llistImages.Images.SetKeyName(16, "Exports.png");
-            this._llistImages.Images.SetKeyName(17, "Export.png");
-            this._llistImages.Images.SetKeyName(18, "Help.png");
+            this._listImages.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("_listImages.ImageStream")));
+            this._listImages.TransparentColor = System.Drawing.Color.Transparent;
+            this._listImages.Images.SetKeyName(0, "Rules.png");
+            this._listImages.Images.SetKeyName(1, "Rule.png");
+            this._listImages.Images.SetKeyName(2, "Sites.png");
+            this._listImages.Images.SetKeyName(3, "Site.png");
+            this._listImages.Images.SetKeyName(4, "Pages.png");
+            this._listImages.Images.SetKeyName(5, "Page.png");
+            this._listImages.Images.SetKeyName(6, "Pictures.png");
+            this._listImages.Images.SetKeyName(7, "Picture.png");
+            this._listImages.Images.SetKeyName(8, "ErrorPages.png");
+            this._listImages.Images.SetKeyName(9, "ErrorPage.png");
+            this._listImages.Images.SetKeyName(10, "StyleSheets.png");
+            this._listImages.Images.SetKeyName(11, "StyleSheet.png");
+            this._listImages.Images.SetKeyName(12, "Folder.png");
+            this._listImages.Images.SetKeyName(13, "Extractions.png");
+            this._listImages.Images.SetKeyName(14, "Extraction.png");
+            this._listImages.Images.SetKeyName(15, "Athena.ico");
+            this._listImages.Images.SetKeyName(16, "Exports.png");
+            this._listImages.Images.SetKeyName(17, "Export.png");
+            this._listImages.Images.SetKeyName(18, "Help.png");
             // 
             // label1
             // 
@@ -554,7 +554,7 @@ namespace Athena_Desktop_Cralwer
             // 
             this._groupExtracts.Controls.Add(this._textExpression);
             this._groupExtracts.Controls.Add(this._buttonExpressionBuilder);
-            this._groupExtracts.Controls.Add(this._labelExtactHelp);
+            this._groupExtracts.Controls.Add(this._labelExtractHelp);
             this._groupExtracts.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this._groupExtracts.Location = new System.Drawing.Point(14, 54);
             this._groupExtracts.Name = "_groupExtracts";
@@ -590,15 +590,15 @@ namespace Athena_Desktop_Cralwer
             this._buttonExpressionBuilder.UseVisualStyleBackColor = true;
             this._buttonExpressionBuilder.Click += new System.EventHandler(this._buttonExpressionBuilder_Click);
             // 
-            // _labelExtactHelp
+            // _labelExtractHelp
             // 
-            this._labelExtactHelp.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this._labelExtactHelp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this._labelExtactHelp.Location = new System.Drawing.Point(8, 20);
-            this._labelExtactHelp.Name = "_labelExtactHelp";
-            this._labelExtactHelp.Size = new System.Drawing.Size(694, 40);
-            this._labelExtactHelp.TabIndex = 3;
-            this._labelExtactHelp.Text = resources.GetString("_labelExtactHelp.Text");
+            this._labelExtractHelp.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this._labelExtractHelp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this._labelExtractHelp.Location = new System.Drawing.Point(8, 20);
+            this._labelExtractHelp.Name = "_labelExtractHelp";
+            this._labelExtractHelp.Size = new System.Drawing.Size(694, 40);
+            this._labelExtractHelp.TabIndex = 3;
+            this._labelExtractHelp.Text = resources.GetString("_labelExtractHelp.Text");
             // 
             // _labelExtractName
             // 
@@ -1374,7 +1374,7 @@ namespace Athena_Desktop_Cralwer
         private System.Windows.Forms.ToolStripMenuItem _menuFile;
         private System.Windows.Forms.Panel _panelSite;
         private System.Windows.Forms.ToolStripButton _buttonAddSite;
-        private System.Windows.Forms.ImageList _llistImages;
+        private System.Windows.Forms.ImageList _listImages;
         private System.Windows.Forms.ToolStripSeparator _separatorAdd;
         private System.Windows.Forms.SplitContainer _splitVertical;
         private System.Windows.Forms.SplitContainer _splitHorizontal;
@@ -1407,7 +1407,7 @@ namespace Athena_Desktop_Cralwer
         private System.Windows.Forms.Panel _panelBrowser;
         private System.Windows.Forms.WebBrowser _browserDisplay;
         private System.Windows.Forms.GroupBox _groupExtracts;
-        private System.Windows.Forms.Label _labelExtactHelp;
+        private System.Windows.Forms.Label _labelExtractHelp;
         private System.Windows.Forms.TextBox _textExpression;
         private System.Windows.Forms.GroupBox _groupRules;
         private System.Windows.Forms.Label _labelRulesInfo;
