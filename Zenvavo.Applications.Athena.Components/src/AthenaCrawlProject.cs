@@ -47,7 +47,8 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering {
         // start time
         private DateTime _dtStarted;
         // user agent
-        private string _sUserAgent;        // name
+        private string _sUserAgent;
+        // name
         private string _sName;
         // sql data extraction
         private string _sDataExtractSql;

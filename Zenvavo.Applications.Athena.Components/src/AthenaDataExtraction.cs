@@ -12,13 +12,15 @@ namespace Zenvavo.Applications.Athena.Components.DataGathering {
         // expression that pulls out the data
         private string _sExpression;
         // name of this extraction pattern
-        private string _sName;        // table name and column names
+        private string _sName;
+        // table name and column names
         /// <summary>
         /// Used verbatim as the table name in generated INSERT statements, with no quoting.
         /// </summary>
         private string _sTableName;
         // name of the column for the sql insert
-        private string _sColumnName;        // data type
+        private string _sColumnName;
+        // data type
         /// <summary>
         /// Empty or equal to typeof(string).ToString() ("System.String") means the value is always
         /// quoted; any other value lets numeric text be written unquoted.
