@@ -522,7 +522,7 @@ namespace Athena_Desktop_Cralwer
 
             // The remaining pages are divided by the average rate so far. For example, 40 pages in
             // 20 s gives 2 pages/s; with 100 in total, (100-40)/2 = 30 s, shown as 00:00:30.
-            double dPagesPerSecond = (double)pagesProcessed / timeElapsed.TotalSeconds;
+            double dPagesPerSecond = pagesProcessed / timeElapsed.TotalSeconds;
             int nEstimatedSeconds = (int)((pagesTotal - pagesProcessed) / dPagesPerSecond);
             timeElapsed = new TimeSpan(0, 0, nEstimatedSeconds);
 
@@ -649,7 +649,6 @@ namespace Athena_Desktop_Cralwer
                 //
                 // Calculate 'safe' file names for each file in the web site.
                 //
-                int nPage = 0;
                 foreach (AthenaPageData pageItem in site.Pages.Values)
                 {
                     // The content type decides the extension passed to GetSafePath. Types not
@@ -666,8 +665,6 @@ namespace Athena_Desktop_Cralwer
                         pageItem.SafePath = AthenaUtilities.GetSafePath(pageItem.Path, true, "xml");
                     else
                         pageItem.SafePath = AthenaUtilities.GetSafePath(pageItem.Path, false, "");
-
-                    nPage++;
                 }//End: foreach (AthenaPageData pageItem in site.Pages.Values)
 
                 //
@@ -768,7 +765,7 @@ namespace Athena_Desktop_Cralwer
                     else
                     {
                         //
-                        // Create the file using the stream blade, to conserver stream and serve binary.
+                        // Create the file as a copy of the temporary file, which keeps binary data as it is.
                         //
                         File.Copy(page.TempFileName, sRootLocal, true);
                     }
@@ -777,7 +774,7 @@ namespace Athena_Desktop_Cralwer
                 catch
                 {   
                 }
-            }//End: for
+            }//End: foreach (TreeNode nodeItem in nodesItems)
 
         }
 

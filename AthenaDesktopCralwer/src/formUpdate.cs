@@ -58,7 +58,7 @@ namespace Athena_Desktop_Cralwer
                 using (FileStream fileUpdate = System.IO.File.Create(guidFile))
                 {
                     // -1 when the server sends no content length: the total is then known at the end.
-                    _iBytesTotal = (int)(((HttpWebResponse)wres).ContentLength);
+                    _iBytesTotal = (int)wres.ContentLength;
 
                     byte[] buffer = new byte[10 * 1024];
                     int liBytesRead;
